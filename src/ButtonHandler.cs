@@ -81,6 +81,7 @@ namespace UnityStandardAssets.CrossPlatformInput
         }
         void StartFly()
         {
+            anim.Play("Fly");
         }
         public void SpecialAttack()
         {

@@ -56,4 +56,11 @@ public class ButtonHandlerTests
         }
         Assert.True(button.interactable);
     }
+
+    [Fact]
+    public void FlyPlaysFly()
+    {
+        Make("Fly").Fly();
+        Assert.Equal("Fly", player.state);
+    }
 }
